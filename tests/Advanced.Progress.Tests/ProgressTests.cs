@@ -1,4 +1,3 @@
-using Advanced.Progress;
 using Xunit;
 
 namespace Advanced.Progress.Tests

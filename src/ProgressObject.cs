@@ -44,7 +44,7 @@ namespace Advanced.Progress
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return value.GetHashCode();
         }
 
         public override bool Equals(object obj)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Xunit;
 
 namespace Advanced.Progress.Tests
@@ -33,6 +34,7 @@ namespace Advanced.Progress.Tests
             Assert.True(low == same);
             Assert.False(low != same);
             Assert.True(low.Equals(same));
+            Assert.Contains(same, new HashSet<ProgressObject> { low });
             Assert.True(low != high);
             Assert.True(low < high && high > low);
             Assert.False(high < low || low > high);
